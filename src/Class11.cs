@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class JumpBox : MonoBehaviour {
+	
+	public float BounceAmount;
+	
+	public void OnTriggerEnter (Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
+
+			CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+			cm.movement.velocity.y = (float)BounceAmount;
+			Objetivos.cafes++;
+		}
+	}
+}

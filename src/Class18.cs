@@ -1,0 +1,20 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PlayerRespawn : MonoBehaviour {
+	
+	public GameObject Player;
+	public Transform spawnPoint;
+
+	public void OnTriggerEnter (Collider other)
+    {
+		if (other.tag == "Player")
+		{
+			Destroy(other.gameObject);
+			GameObject myPrefab = (GameObject)Instantiate(Player, spawnPoint.position, Quaternion.identity);
+			SmoothFollow2 can = (SmoothFollow2)Camera.main.GetComponent(typeof(SmoothFollow2));
+			can.target = myPrefab.transform;
+			timer.tempo-=2;
+		}
+    }
+}

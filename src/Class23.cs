@@ -1,0 +1,26 @@
+using UnityEngine;
+
+[System.Serializable]
+public class StompVeia : MonoBehaviour {
+	public int hp;
+	public int hits = 0;
+	public float rejectX;
+	public float rejectY;
+
+	public void OnTriggerEnter(Collider other)
+    {
+		if (other.tag == "Player")
+        {
+			if (hits >= hp)
+            ((bossEnemy)this.transform.root.gameObject.GetComponent(typeof(bossEnemy))).stomp = true;
+			else
+			{
+				hits++;
+				GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
+				CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+				cm.movement.velocity.y = (float)rejectY;
+				cm.movement.velocity.x = (float)-rejectX;
+			}
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+[System.Serializable]
+public class enemy : MonoBehaviour {
+	
+	
+	  bool fall = false;
+	
+	public GameObject Player;
+	public Transform spawnPoint;
+	public bool stomp;
+	public bool flagMorri = false;
+	
+	// Use this for initialization
+	public void Start ()
+	{
+		flagMorri = false;
+	}
+	
+	// Update is called once per frame
+	public void Update ()
+	{
+		
+		if (stomp)
+        {
+            Destroy (this.gameObject);
+            Objetivos.aranhas++;
+        }
+            
+	}
+	
+	
+	public void OnTriggerEnter(Collider other)
+	{
+		if (!stomp)
+		if (other.tag == "Player")
+      {
+				Destroy (other.gameObject);
+				GameObject myPrefab = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
+				SmoothFollow2 can = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
+			timer.tempo-=2;
+				can.target = myPrefab.transform;
+      }
+	}
+}
