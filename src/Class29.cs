@@ -21,7 +21,10 @@ public class bossEnemy : MonoBehaviour {
 	{
 		
 		if (stomp)
+		{
 			Destroy (this.gameObject);
+			Objetivos.boss++;
+		}
 	}
 	
 	

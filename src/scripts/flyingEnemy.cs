@@ -20,6 +20,7 @@ public class flyingEnemy : MonoBehaviour {
         if (stomp)
         {
             Destroy(this.gameObject);
+            Objetivos.livrosVoadores++;
         }
 
     }
