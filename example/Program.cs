@@ -4,11 +4,10 @@ using UnityEngine;
 
 public class Program {
 
-	static GameObject Make (string name, string tag, float x)
+	static GameObject Make (string name, string tag)
 	{
 		GameObject obj = new GameObject (name);
 		obj.tag = tag;
-		obj.transform.position = new Vector3 (x, 0, 0);
 		obj.AddComponent<Collider> ();
 		return obj;
 	}
@@ -16,7 +15,7 @@ public class Program {
 	public static void Main ()
 	{
 		GameObject spawn = new GameObject ("SpawnPoint");
-		GameObject player = Make ("Player", "Player", 0);
+		GameObject player = Make ("Player", "Player");
 		player.AddComponent<CharacterMotor> ();
 		player.AddComponent<AnimatedTexture> ();
 		player.AddComponent<AudioSource> ();
@@ -24,7 +23,7 @@ public class Program {
 		player.AddComponent<TextureFlip> ();
 		player.AddComponent<xghPosition> ();
 
-		GameObject camera = Make ("Main Camera", "MainCamera", 0);
+		GameObject camera = Make ("Main Camera", "MainCamera");
 		camera.transform.position = new Vector3 (0, 3, -10);
 		camera.AddComponent<Camera> ();
 		camera.AddComponent<SmoothFollow2> ().target = player.transform;
@@ -39,15 +38,15 @@ public class Program {
 		objetivos.cafesObjetivo = objetivos.bossObjetivo = objetivos.velasObjetivo = 99;
 		objetivos.candelabrosObjetivo = objetivos.livrosVoadoresObjetivo = 99;
 
-		GameObject book = Make ("Book", "Untagged", 9);
+		GameObject book = Make ("Book", "Untagged");
 		book.AddComponent<Itens> ().tipo = 0;
-		GameObject jumpBox = Make ("JumpBox", "Untagged", 3);
+		GameObject jumpBox = Make ("JumpBox", "Untagged");
 		jumpBox.AddComponent<JumpBox> ().BounceAmount = 10;
-		GameObject spider = Make ("Spider", "Enemy", 6);
+		GameObject spider = Make ("Spider", "Enemy");
 		enemy aranha = spider.AddComponent<enemy> ();
 		aranha.Player = player;
 		aranha.spawnPoint = spawn.transform;
-		GameObject head = Make ("SpiderHead", "Untagged", 6);
+		GameObject head = Make ("SpiderHead", "Untagged");
 		head.transform.parent = spider.transform;
 		head.AddComponent<Stomp> ();
 

@@ -65,8 +65,9 @@ public class Level {
 		Assert.Equal (tempo, timer.tempo);
 	}
 
-	protected CharacterMotor Motor ()
+	// The motor of the player the scene has now, as the scripts find it
+	protected static CharacterMotor Motor ()
 	{
-		return (CharacterMotor)player.GetComponent (typeof(CharacterMotor));
+		return (CharacterMotor)GameObject.FindGameObjectWithTag ("Player").GetComponent (typeof(CharacterMotor));
 	}
 }
