@@ -34,8 +34,6 @@ public class Livro : MonoBehaviour {
 		          
 		            Debug.Log("Candelabros coletados: " + Objetivos.candelabros);
 	            }
-	            Destroy (this.gameObject);
-            }
 	        if(tipo==2)
 	        {
 				    Objetivos.velas++;
@@ -43,6 +41,7 @@ public class Livro : MonoBehaviour {
 					Debug.Log("Candelabros velas: " + Objetivos.velas);
 	        }
             Destroy (this.gameObject);
+            }
         }
 	}
 }

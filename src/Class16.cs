@@ -56,6 +56,8 @@ public class Objetivos : MonoBehaviour {
 	public void Start ()
 	{
 		objetivosAlvo = Random.Range (2,maximoObjetivos); 
+		objetivosCompletos = livros = aranhas = cafes = boss = velas = candelabros = livrosVoadores = 0;
+		isObjetivoAranhaFeito = isObjetivoLivroFeito = isObjetivoCandelabroFeito = isObjetivoCafeFeito = isObjetivoVelaFeito = isObjetivoLivrosVoadoresFeito = isObjetivoBossFeito = false;
 		timer.tempo = 0;
 		timer.tempo += tempo;
 		Debug.Log("Objetivos: " + objetivosAlvo);
@@ -142,7 +144,7 @@ public class Objetivos : MonoBehaviour {
 
 	public void isTodosObjetivosCompletos()
 	{
-		if(objetivosCompletos==objetivosAlvo)
+		if(objetivosCompletos>=objetivosAlvo)
 		{
 			Debug.Log("Objetivos concluidos");
 			trocarDeFase();

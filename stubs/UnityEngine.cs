@@ -69,6 +69,7 @@ namespace UnityEngine {
 		// Calls that method on each script of the object that has it, with the value where it takes one
 		public void SendMessage (string methodName, object value = null)
 		{
+			GUI.inOnGUI = methodName == "OnGUI";
 			foreach (Component script in components.ToArray ()) {
 				MethodInfo method = script.GetType ().GetMethod (methodName);
 				if (method != null)
@@ -239,9 +240,13 @@ namespace UnityEngine {
 
 	public class GUI {
 		static string shown;
+		// As in Unity, GUI calls work only while the host sends OnGUI
+		internal static bool inOnGUI;
 
 		public static void Label (Rect position, string text)
 		{
+			if (!inOnGUI)
+				throw new System.ArgumentException ("You can only call GUI functions from inside OnGUI.");
 			if (text != shown)
 				System.Console.WriteLine (shown = text);
 		}

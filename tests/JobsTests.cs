@@ -60,10 +60,16 @@ public class JobsTests : Level {
 		Assert.True (Objetivos.isObjetivoLivroFeito);
 		Assert.Equal (40, timer.tempo);
 		Assert.Null (Application.loadedLevelName);
-		Objetivos.aranhas = 1;
+		Objetivos.aranhas = Objetivos.cafes = 1;
 		Frames (objetivos.gameObject, 1);
-		Assert.Equal (50, timer.tempo);
+		Assert.Equal (55, timer.tempo);
 		Assert.Equal ("Level2", Application.loadedLevelName);
+		// The next level's objectives start from none done
+		Application.loadedLevelName = null;
+		Objetivos next = Hud ();
+		next.Start ();
+		Frames (next.gameObject, 1);
+		Assert.Null (Application.loadedLevelName);
 	}
 
 	[Fact]
@@ -79,6 +85,8 @@ public class JobsTests : Level {
 		Assert.Equal (12, timer.tempo);
 		Assert.DoesNotContain (vela.gameObject, GameObject.scene);
 		Livro livro = Make ("Item").AddComponent<Livro> ();
+		Touch (livro.gameObject, "OnTriggerStay");
+		Assert.Contains (livro.gameObject, GameObject.scene);
 		Touch (livro.gameObject, "OnTriggerStay", KeyCode.W);
 		Assert.Equal (1, Objetivos.livros);
 		Assert.DoesNotContain (livro.gameObject, GameObject.scene);

@@ -51,8 +51,10 @@ public class Level {
 	protected static void Frames (GameObject obj, int count, params KeyCode[] keys)
 	{
 		Input.keys = new List<KeyCode> (keys);
-		for (int i = 0; i < count; i++)
+		for (int i = 0; i < count; i++) {
 			obj.SendMessage ("Update");
+			obj.SendMessage ("OnGUI");
+		}
 	}
 
 	// The player is dead and made again at the spawn point, with the camera following the new one

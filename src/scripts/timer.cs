@@ -34,7 +34,6 @@ public class timer : MonoBehaviour {
         }
 
 
-        OnGUI();
         checaFimTempo();
     }
 
