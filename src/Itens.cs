@@ -8,8 +8,6 @@ public int tipo;
 	{
 		if (other.tag == "Player")
         {
-            GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
-
 	            if (Input.GetKey (KeyCode.UpArrow) || Input.GetKey (KeyCode.W))
 	            {
 		            if (tipo == 0)

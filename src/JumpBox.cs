@@ -12,7 +12,7 @@ public class JumpBox : MonoBehaviour {
 			GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
 
 			CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
-			cm.movement.velocity.y = (float)BounceAmount;
+			cm.movement.velocity.y = BounceAmount;
 			Objetivos.cafes++;
 		}
 	}

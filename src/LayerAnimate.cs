@@ -7,7 +7,6 @@ public class LayerAnimate : MonoBehaviour {
 
 	public void Update ()
 	{
-		bool aux = true;
 		AnimatedTexture spriteAnim=(AnimatedTexture)gameObject.GetComponent(typeof(AnimatedTexture));
 	    if (Input.GetKey (KeyCode.A) || Input.GetKey (KeyCode.LeftArrow) || Input.GetKey (KeyCode.D) || Input.GetKey (KeyCode.RightArrow))
 	    {
@@ -19,7 +18,7 @@ public class LayerAnimate : MonoBehaviour {
 			audio.Play ();
 			spriteAnim.rowNumber=3;
 		}
-		else if (naEscada == aux)
+		else if (naEscada)
 		{
 			spriteAnim.rowNumber=2;
 			if(Input.GetKey (KeyCode.W) || Input.GetKey (KeyCode.UpArrow) || Input.GetKey (KeyCode.DownArrow) ||

@@ -18,8 +18,6 @@ public class Livro : MonoBehaviour {
 	{
 		if (other.tag == "Player")
         {
-            GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
-
             if (Input.GetKey (KeyCode.UpArrow) || Input.GetKey (KeyCode.W))
             {
 	            if (tipo == 0)

@@ -72,7 +72,7 @@ public class Objetivos : MonoBehaviour {
 				isObjetivoAranhaFeito = true;
 				objetivosCompletos++;
 				timer.tempo += 10;
-				Debug.Log("Objetivos completos: " + objetivosCompletos);;
+				Debug.Log("Objetivos completos: " + objetivosCompletos);
 			}
 		#endregion
 		
@@ -83,7 +83,7 @@ public class Objetivos : MonoBehaviour {
 				isObjetivoLivroFeito = true;
 				objetivosCompletos++;
 				timer.tempo += 10;
-				Debug.Log("Objetivos completos: " + objetivosCompletos);;
+				Debug.Log("Objetivos completos: " + objetivosCompletos);
 			}
 		#endregion
 		

@@ -18,8 +18,8 @@ public class StompVeia : MonoBehaviour {
 				hits++;
 				GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
 				CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
-				cm.movement.velocity.y = (float)rejectY;
-				cm.movement.velocity.x = (float)-rejectX;
+				cm.movement.velocity.y = rejectY;
+				cm.movement.velocity.x = -rejectX;
 			}
         }
     }

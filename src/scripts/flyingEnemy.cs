@@ -27,7 +27,7 @@ public class flyingEnemy : MonoBehaviour {
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((stomp == false) && (other.tag == "Player"))
+        if (!stomp && other.tag == "Player")
         {
             Destroy(other.gameObject);
             GameObject newPlayer = (GameObject) Instantiate(Player, spawnPoint.position, Quaternion.identity);

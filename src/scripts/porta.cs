@@ -6,9 +6,8 @@ public class porta : MonoBehaviour {
 
     public virtual void OnTriggerStay(Collider other)
     {
-        bool required = true;
-        if ((other.tag == "Player") && (abrir == required)) {
-            if ((Input.GetKey("up"))||(Input.GetKey("w"))) {
+        if (other.tag == "Player" && abrir) {
+            if (Input.GetKey("up") || Input.GetKey("w")) {
                 Application.LoadLevel(Level);
             }
         }

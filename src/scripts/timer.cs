@@ -24,12 +24,12 @@ public class timer : MonoBehaviour {
     int tempoInicio;
     int tempoFim;
     public virtual void Update () {
-        tempoFim = (tempoFim+1);
+        tempoFim += 1;
         if (tempoFim > 100)
         {
             Debug.Log("Atualizando tempo");
             tempo = tempo - 1;
-            Debug.Log(("Tempo: " + tempo));
+            Debug.Log("Tempo: " + tempo);
             tempoFim = 0;
         }
 
