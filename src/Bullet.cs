@@ -58,9 +58,9 @@ public class Bullet : MonoBehaviour {
 				    if (other.tag == "Player") {
 						Destroy (other.gameObject);
 						Destroy (this.gameObject);
-						GameObject myPrefab = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
-						SmoothFollow2 can = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
-						can.target = myPrefab.transform;
+						GameObject newPlayer = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
+						SmoothFollow2 follow = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
+						follow.target = newPlayer.transform;
 				}
 				
 	}

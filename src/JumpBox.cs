@@ -9,9 +9,9 @@ public class JumpBox : MonoBehaviour {
 	{
 		if (other.tag == "Player")
 		{
-			GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
+			GameObject player = GameObject.FindGameObjectWithTag ("Player");
 
-			CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+			CharacterMotor cm = (CharacterMotor)player.GetComponent(typeof(CharacterMotor));
 			cm.movement.velocity.y = BounceAmount;
 			Objetivos.cafes++;
 		}

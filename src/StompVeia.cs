@@ -16,8 +16,8 @@ public class StompVeia : MonoBehaviour {
 			else
 			{
 				hits++;
-				GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
-				CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+				GameObject player = GameObject.FindGameObjectWithTag ("Player");
+				CharacterMotor cm = (CharacterMotor)player.GetComponent(typeof(CharacterMotor));
 				cm.movement.velocity.y = rejectY;
 				cm.movement.velocity.x = -rejectX;
 			}

@@ -34,9 +34,9 @@ public class bossEnemy : MonoBehaviour {
 		if (other.tag == "Player")
       	{
 				Destroy (other.gameObject);
-				GameObject myPrefab = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
-				SmoothFollow2 can = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
-				can.target = myPrefab.transform;
+				GameObject newPlayer = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
+				SmoothFollow2 follow = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
+				follow.target = newPlayer.transform;
 			timer.tempo-=8;
       }
 	}

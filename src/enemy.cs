@@ -36,10 +36,10 @@ public class enemy : MonoBehaviour {
 		if (other.tag == "Player")
       {
 				Destroy (other.gameObject);
-				GameObject myPrefab = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
-				SmoothFollow2 can = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
+				GameObject newPlayer = (GameObject)Instantiate (Player, spawnPoint.position, Quaternion.identity);
+				SmoothFollow2 follow = (SmoothFollow2)Camera.main.GetComponent (typeof(SmoothFollow2));
 			timer.tempo-=2;
-				can.target = myPrefab.transform;
+				follow.target = newPlayer.transform;
       }
 	}
 }

@@ -9,8 +9,8 @@ public class escada : MonoBehaviour {
 	{
         if (other.tag == "Player")
         {
-            GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
-            CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+            GameObject player = GameObject.FindGameObjectWithTag ("Player");
+            CharacterMotor cm = (CharacterMotor)player.GetComponent(typeof(CharacterMotor));
             cm.movement.gravity = 0;
 			LayerAnimate.naEscada =true;
         }
@@ -20,8 +20,8 @@ public class escada : MonoBehaviour {
 	{
         if(other.tag == "Player")
         {
-            GameObject checknode = GameObject.FindGameObjectWithTag("Player");
-            CharacterMotor cm = (CharacterMotor)checknode.GetComponent(typeof(CharacterMotor));
+            GameObject player = GameObject.FindGameObjectWithTag("Player");
+            CharacterMotor cm = (CharacterMotor)player.GetComponent(typeof(CharacterMotor));
             cm.movement.gravity = 60;
 			LayerAnimate.naEscada =false;
         }
@@ -31,20 +31,20 @@ public class escada : MonoBehaviour {
 	{
 		if (other.tag == "Player")
         {
-            GameObject checknode = GameObject.FindGameObjectWithTag ("Player");
+            GameObject player = GameObject.FindGameObjectWithTag ("Player");
             if(Input.GetKey(KeyCode.UpArrow) || Input.GetKey(KeyCode.W))
 			{
-				Vector3 pos = checknode.transform.position;
+				Vector3 pos = player.transform.position;
 				pos.y += 0.1f;
-				checknode.transform.position = pos;
+				player.transform.position = pos;
 			}
 			else if(Input.GetKey(KeyCode.DownArrow) || Input.GetKey(KeyCode.S))
 			{
-				if (!(checknode.transform.position.y <=  (@base.transform.position.y + 1.8f)))
+				if (!(player.transform.position.y <=  (@base.transform.position.y + 1.8f)))
 				{
-					Vector3 pos = checknode.transform.position;
+					Vector3 pos = player.transform.position;
 					pos.y -= 0.1f;
-					checknode.transform.position = pos;
+					player.transform.position = pos;
 				}
 			}
 		}
